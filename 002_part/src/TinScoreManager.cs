@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
 /// Trigger at the knock-down zone: awards 200 per tin, blast tin or bonus tin entering it, and once
@@ -19,6 +20,8 @@ public class TinScoreManager : MonoBehaviour {
 	public int BallRemainigscore;
 	public bool hit;
 	public bool ballHit;
+	// The tins this zone has already counted down.
+	private List<GameObject> Down_Tins = new List<GameObject>();
 
 	void Start () {
 		AdMobAndroid.requestInterstital("ca-app-pub-0000000000000000/0000000000");
@@ -61,6 +64,13 @@ public class TinScoreManager : MonoBehaviour {
 			danger_hit.dangerZone =true;
 		}
 
+		// Each tin, blast tin or bonus tin lowers tinCount the first time it enters, hit directly or not.
+		if((C.gameObject.tag=="Player"||C.gameObject.tag=="blast_tin"||C.gameObject.tag=="extra_ball") && !Down_Tins.Contains(C.gameObject))
+		{
+			Down_Tins.Add(C.gameObject);
+			Camera.main.GetComponent<Score_Management>().tinCount--;
+		}
+
 		// Runs on every trigger entry after the last tin, so it can be scheduled more than once;
 		// the 3 s wait lets the balls settle first.
 		if(Camera.main.GetComponent<Score_Management>().tinCount==0 && hit)
@@ -94,6 +104,7 @@ public class TinScoreManager : MonoBehaviour {
 			Camera.main.GetComponent<Score_Management>().Total_Score +=BallRemainigscore;
 			threeThousand =false;
 			hit =false;
+			CancelInvoke("BallReScore");
 		}
 		if(twoThousand)
 		{
