@@ -17,12 +17,9 @@ Scenes.Level(3);
 GameObject ball = GameObject.Find("Ball1");
 Scenes.Throw(ball);
 Console.WriteLine("Thrown: Ball1 velocity " + ball.rigidbody.velocity);
-GameObject zone = GameObject.Find("zone");
 Scenes.Hit(GameObject.Find("tin1"), ball);
 Scenes.Hit(GameObject.Find("bonus_tin"), ball);
-foreach (string name in new[] { "tin1", "tin2", "bonus_tin", "Ball1" }) {
-	zone.SendMessage("OnTriggerEnter", GameObject.Find(name).collider);
-}
+Scenes.IntoZone("tin1", "tin2", "bonus_tin", "Ball1");
 Scenes.Run(4);
 Score_Management score = Score_Management.reference;
 Console.WriteLine("Level: score " + score.Total_Score + ", balls left " + score.ballCount + ", win " + score.win + ", stars " + score.Current_Level_Stars);
@@ -103,6 +100,14 @@ public static class Scenes {
 	/// <summary>What physics would send when the ball hits the object.</summary>
 	public static void Hit(GameObject target, GameObject ball) {
 		target.SendMessage("OnCollisionEnter", new Collision(ball));
+		Host.Frame(0.02f);
+	}
+
+	/// <summary>What physics would send when the objects fall into the knock-down zone.</summary>
+	public static void IntoZone(params string[] names) {
+		foreach (string name in names) {
+			GameObject.Find("zone").SendMessage("OnTriggerEnter", GameObject.Find(name).collider);
+		}
 		Host.Frame(0.02f);
 	}
 

@@ -20,14 +20,6 @@ public abstract class GameTest {
 
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
 
-	/// <summary>What physics would send when the object falls into the knock-down zone.</summary>
-	protected static void IntoZone(params string[] names) {
-		foreach (string name in names) {
-			Find("zone").SendMessage("OnTriggerEnter", Find(name).collider);
-		}
-		Host.Frame(0.02f);
-	}
-
 	protected static void Near(Vector3 expected, Vector3 actual) {
 		Assert.True((expected - actual).magnitude < 0.001f, "expected " + expected + ", got " + actual);
 	}

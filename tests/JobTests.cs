@@ -34,7 +34,7 @@ public class JobTests : OverlayTest {
 	public void Job03_KnockDownScoring() {
 		Scenes.Level(3);
 		Scenes.Hit(Find("tin1"), Find("Ball1"));
-		IntoZone("tin1", "tin2", "tin2", "Ball1", "Ball1");
+		Scenes.IntoZone("tin1", "tin2", "tin2", "Ball1", "Ball1");
 		Assert.Equal(400, Score_Management.reference.Total_Score);
 		Assert.Equal(2, Score_Management.reference.ballCount);
 	}
@@ -47,12 +47,12 @@ public class JobTests : OverlayTest {
 		Scenes.Hit(Find("bonus_tin"), Find("Ball1"));
 		Assert.Equal(500, score.Total_Score);
 		Assert.Equal(2, score.ballCount);
-		IntoZone("bonus_tin", "tin1", "tin1");
+		Scenes.IntoZone("bonus_tin", "tin1", "tin1");
 		Scenes.Run(4);
 		Assert.Equal(700, score.Total_Score);
 		Assert.Equal(1, score.tinCount);
 		Assert.False(score.win);
-		IntoZone("tin2", "tin1");
+		Scenes.IntoZone("tin2", "tin1");
 		Assert.Equal(0, score.tinCount);
 		Assert.True(score.win);
 		Scenes.Run(2);
@@ -65,7 +65,7 @@ public class JobTests : OverlayTest {
 	[Fact]
 	public void Job05_WinLoseStopThrowing() {
 		Scenes.Level(1);
-		IntoZone("tin1", "tin2", "bonus_tin");
+		Scenes.IntoZone("tin1", "tin2", "bonus_tin");
 		Assert.True(Score_Management.reference.win);
 		Assert.False(Score_Management.reference.lose);
 		Assert.Equal(2, Score_Management.reference.Current_Level_Stars);
@@ -112,7 +112,7 @@ public class JobTests : OverlayTest {
 		new GameObject("stars 21").AddComponent<Starcollect_21thi30>().nextbtn = next21;
 		Host.Frame(0.02f);
 		Assert.False(next11.activeSelf);
-		IntoZone("tin1", "tin2", "bonus_tin");
+		Scenes.IntoZone("tin1", "tin2", "bonus_tin");
 		Assert.True(next11.activeSelf);
 		Assert.False(next21.activeSelf);
 	}

@@ -27,10 +27,10 @@ public class RuleTests : OverlayTest {
 		GameObject slope = Scenes.Body("slope", "slope", new Vector3(0, -50, 40));
 		Host.Frame(0.02f);
 		Scenes.Hit(Find("blast"), Find("Ball2"));
-		IntoZone("blast", "bonus_tin");
+		Scenes.IntoZone("blast", "bonus_tin");
 		Assert.Equal(400, Score_Management.reference.Total_Score);
 		Find("Ball1").SendMessage("OnTriggerEnter", slope.collider);
-		IntoZone("Ball1");
+		Scenes.IntoZone("Ball1");
 		Assert.Equal(3, Score_Management.reference.ballCount);
 	}
 
@@ -41,9 +41,9 @@ public class RuleTests : OverlayTest {
 	[InlineData(0, 0)]
 	public void Zone_LeftoverBallBonusOnce(int balls, int bonus) {
 		Scenes.Level(balls);
-		IntoZone("tin1", "tin2", "bonus_tin", "tin1");
+		Scenes.IntoZone("tin1", "tin2", "bonus_tin", "tin1");
 		Scenes.Run(4);
-		IntoZone("tin2");
+		Scenes.IntoZone("tin2");
 		Scenes.Run(4);
 		Assert.Equal(600 + bonus, Score_Management.reference.Total_Score);
 	}
@@ -53,7 +53,7 @@ public class RuleTests : OverlayTest {
 		foreach (int balls in new[] { 3, 2, 1, 2 }) {
 			Assert.Equal(0, AdMobAndroid.interstitialsShown);
 			Scenes.Level(balls);
-			IntoZone("tin1", "tin2", "bonus_tin");
+			Scenes.IntoZone("tin1", "tin2", "bonus_tin");
 			Scenes.Run(4);
 		}
 		Assert.Equal(1, AdMobAndroid.interstitialsShown);
@@ -62,7 +62,7 @@ public class RuleTests : OverlayTest {
 	[Fact]
 	public void Level_LostByBallsOrDangerTin_NotCarriedToNextLevel() {
 		Scenes.Level(1);
-		IntoZone("Ball1");
+		Scenes.IntoZone("Ball1");
 		Assert.True(Score_Management.reference.lose);
 		Assert.False(Camera.main.GetComponent<Throw_ball>().enabled);
 		for (int knocked = 0; knocked < 2; knocked++) {
@@ -71,7 +71,7 @@ public class RuleTests : OverlayTest {
 			Host.Frame(0.02f);
 			Assert.False(Score_Management.reference.lose);
 			if (knocked == 1) {
-				IntoZone("danger");
+				Scenes.IntoZone("danger");
 			} else {
 				Scenes.Hit(Find("danger"), Find("Ball1"));
 			}
