@@ -14,6 +14,8 @@ public class RuleTests : OverlayTest {
 		Scenes.Release();
 		Scenes.Press(dropped.transform.position);
 		Scenes.Release();
+		Scenes.Press(new Vector3(0, 10, 0));
+		Scenes.Run(0.4f);
 		Assert.Equal(new Vector3(), dropped.rigidbody.velocity);
 		Assert.False(dropped.rigidbody.isKinematic);
 		Assert.True(dropped.GetComponent<SphereCollider>().enabled);

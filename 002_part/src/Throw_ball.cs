@@ -106,6 +106,7 @@ public class Throw_ball : MonoBehaviour {
             if (Selected_Ball) {
                 Selected_Ball.GetComponent<SphereCollider>().enabled = true;
                 Selected_Ball.rigidbody.isKinematic = false;
+                Selected_Ball = null;
             }
             // Scheduled on every release, even with no ball selected, so the frozen balls are
             // always released.
