@@ -12,10 +12,10 @@ public class Star_text_Lerp : MonoBehaviour {
 		DownPosition = -10f;
 		UpPosition = this.transform.localPosition.y;
 		targetPos = DownPosition;
-		Invoke ("sandUp", Delay);
+		Invoke ("sendUp", Delay);
 	}
 
-	void sandUp(){
+	void sendUp(){
 	
 		targetPos = UpPosition;
 
