@@ -68,7 +68,7 @@ public class Throw_ball : MonoBehaviour {
                                 Total_Balls[S].GetComponent<SphereCollider>().enabled = false;
                         }
                     }
-                    // Init_Height is recorded here but no shown code reads it.
+                    // Init_Height is recorded here but nothing reads it.
                     Init_Height = H.point.y;
                     Direction_Vector.position = Selected_Ball.transform.position;
                     T = 0;
